@@ -1,0 +1,6 @@
+public interface ILevelSession
+{
+	LevelSessionState SessionState { get; }
+
+	int MovesUsed { get; }
+}

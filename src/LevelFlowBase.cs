@@ -1,0 +1,12 @@
+public abstract class LevelFlowBase
+{
+	public class SelectedBooster
+	{
+		public SelectedBooster(string name)
+		{
+			Name = name;
+		}
+
+		public string Name { get; }
+	}
+}

@@ -1,0 +1,7 @@
+public enum LevelSessionState
+{
+	Playing,
+	Completed,
+	Failed,
+	Abandoned
+}

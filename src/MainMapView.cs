@@ -1,0 +1,6 @@
+using System;
+
+public class MainMapView : UIView
+{
+	public static Action OnPostcardButtonClicked;
+}

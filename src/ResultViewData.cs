@@ -1,0 +1,6 @@
+public class ResultViewData
+{
+	public bool WantToPlay { get; set; }
+
+	public object StartBoosterInfo { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace VelviNia.PuzzleGame.PlayablePostcard
+{
+	public interface IPlayablePostcardProvider
+	{
+		bool IsOutOfLives();
+
+		void UseLife();
+	}
+}

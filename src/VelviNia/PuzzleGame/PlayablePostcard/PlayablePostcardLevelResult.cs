@@ -1,0 +1,9 @@
+namespace VelviNia.PuzzleGame.PlayablePostcard
+{
+	public enum PlayablePostcardLevelResult
+	{
+		Completed,
+		Failed,
+		Exit
+	}
+}

@@ -1,0 +1,6 @@
+namespace VelviNia.PuzzleGame.PlayablePostcard.Views
+{
+	public class PlayablePostcardPhotoBoothView : UIView
+	{
+	}
+}
