@@ -12,14 +12,11 @@ public class PlayablePostcardStart
 		UIViewManager = new UIViewManager(new MainMapView());
 		var levelDatabase = new PlayablePostcardLevelDatabase(LevelCount);
 		Progress = new PlayablePostcardProgress(levelDatabase);
-		Provider = new PlayablePostcardProvider(Lives);
-		var mapController = new PlayablePostcardMapController(Progress, levelDatabase, new PlayablePostcardControllerFactory(), new PlayablePostcardFlowProvider(UIViewManager), Provider);
+		var mapController = new PlayablePostcardMapController(Progress, levelDatabase, new PlayablePostcardControllerFactory(), new PlayablePostcardFlowProvider(UIViewManager), new PlayablePostcardProvider(Lives));
 		MainMapView.OnPostcardButtonClicked = mapController.StartFromMainMap;
 	}
 
 	public UIViewManager UIViewManager { get; }
 
 	public PlayablePostcardProgress Progress { get; }
-
-	public PlayablePostcardProvider Provider { get; }
 }
