@@ -143,7 +143,7 @@ namespace VelviNia.PuzzleGame.PiggyBank.Controllers
 		{
 			// Offsetting by 500 and then animating down by 500 lands the object exactly on its
 			// placed position after the 0.3 s move.
-			objectToDrop.transform.position += Vector3.up * 500; // Move the object up so it doesn't show up while it resolves the camera to the original state
+			objectToDrop.transform.localPosition += Vector3.up * 500; // Move the object up so it doesn't show up while it resolves the camera to the original state
 			objectToDrop.SetActive(true);
 
 			yield return FiberHelper.RunParallel(
