@@ -41,8 +41,8 @@ namespace VelviNia.PuzzleGame.PlayablePostcard.Controllers
 			var shouldAnimateAvatar = false;
 			if (model.HasCompletedPostcard())
 			{
-				var photoBoothControllerResult = controllerFactory.CreatePhotoBoothController(model);
-				yield return photoBoothControllerResult.ShowResultPostcard();
+				var photoBoothController = controllerFactory.CreatePhotoBoothController(model);
+				yield return photoBoothController.ShowResultPostcard();
 				yield break;
 			}
 
